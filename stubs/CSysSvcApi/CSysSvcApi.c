@@ -3,7 +3,9 @@
  * and cannot be had here. Built by gcc into CSysSvcApi.dll.so beside the assemblies that load it.
  * It exports the entry points that NSysSvcApi's ApiCall calls (not the Lcd* ones that nothing
  * calls), keeps in memory what is written and returns it on the matching read. The calls that
- * have nothing to read back print one line to stderr saying what the device did.
+ * have nothing to read back print one line to stderr saying what the device did. Notices go to
+ * the registered window handles through the function that the host hands DeviceSetMessageSender;
+ * DevicePressKey presses a key on the device.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -32,6 +34,11 @@ typedef int BOOL;
 #define WD_PWR_STATE_OFF    0
 #define WD_PWR_STATE_ON     1
 #define HW_TYPE_UHF_NONE    0x30
+
+#define WM_COPYDATA             0x004A
+#define WM_USER                 0x0400
+#define WM_SLEEP_WAKEUP_NOTIFY  (WM_USER + 0x70D)
+#define WM_KEYEVENT_NOTIFY      (WM_USER + 0x711)
 
 #define VERSION_LENGTH  48
 #define ID_LENGTH       16
@@ -63,6 +70,17 @@ typedef struct
     uint8_t FingerPrint;
 } HW_OPTIONS;
 
+/* The record a WM_COPYDATA notice's lParam points to. */
+typedef struct
+{
+    uint32_t dwData;
+    uint32_t cbData;
+    void *lpData;
+} COPYDATA;
+
+/* Delivers a window message; handed in by the host. */
+typedef void (*SendMessageProc)(void *hWnd, int nMsg, intptr_t wParam, intptr_t lParam);
+
 /* What the device keeps. */
 static uint16_t m_nBacklightTimeout[MODE_AC + 1];
 static uint16_t m_nBrightness;
@@ -78,6 +96,7 @@ static uint16_t m_nModemScreenOffTime;
 static int m_nKbdStatus;
 static void *m_hSleepWakeupWnd;
 static void *m_hKeyEventWnd;
+static SendMessageProc m_pfnSendMessage;
 
 static int IsMode(uint8_t cMode)
 {
@@ -98,6 +117,19 @@ static int DeviceDid(const char *sWhat)
 {
     fprintf(stderr, "CSysSvcApi stand-in: %s\n", sWhat);
     return SYSSVC_RESULT_SUCCESS;
+}
+
+static void SendNotice(void *hWnd, int nMsg, intptr_t wParam, intptr_t lParam)
+{
+    if (m_pfnSendMessage != NULL && hWnd != NULL)
+        m_pfnSendMessage(hWnd, nMsg, wParam, lParam);
+}
+
+/* One payload byte: 1 for entering sleep, 0 for waking. */
+static void SendSleepWakeupNotice(uint8_t cEnterSleep)
+{
+    COPYDATA Data = { WM_SLEEP_WAKEUP_NOTIFY, 1, &cEnterSleep };
+    SendNotice(m_hSleepWakeupWnd, WM_COPYDATA, 0, (intptr_t)&Data);
 }
 
 /* Reads the 32 hex digits of this machine's /etc/machine-id into sId; 1 on success. */
@@ -127,6 +159,8 @@ EXPORT int AllocSysSvc(void)
 
 EXPORT int DeallocSysSvc(void)
 {
+    m_hSleepWakeupWnd = NULL;
+    m_hKeyEventWnd = NULL;
     return SYSSVC_RESULT_SUCCESS;
 }
 
@@ -296,8 +330,11 @@ EXPORT int SleepWakeupNotificationSet(void *hWnd)
     return SYSSVC_RESULT_SUCCESS;
 }
 
+/* Forgets the handle only when it is the registered one. */
 EXPORT int SleepWakeupNotificationReset(void *hWnd)
 {
+    if (hWnd != m_hSleepWakeupWnd)
+        return SYSSVC_RESULT_FAILURE;
     m_hSleepWakeupWnd = NULL;
     return SYSSVC_RESULT_SUCCESS;
 }
@@ -361,7 +398,10 @@ EXPORT int ReadUuid(uint8_t *pUuid)
 
 EXPORT int EnterSuspendState(void)
 {
-    return DeviceDid("suspend");
+    DeviceDid("suspend");
+    SendSleepWakeupNotice(1);
+    SendSleepWakeupNotice(0);
+    return SYSSVC_RESULT_SUCCESS;
 }
 
 EXPORT int SetKBDStatus(int nKbdStatus)
@@ -435,4 +475,16 @@ EXPORT int GetHardwareOptions(HW_OPTIONS *pOptions)
     memset(pOptions, 0, sizeof(*pOptions));
     pOptions->UHF = HW_TYPE_UHF_NONE;
     return SYSSVC_RESULT_SUCCESS;
+}
+
+/* Device side: the host hands the function that delivers a window message. */
+EXPORT void DeviceSetMessageSender(SendMessageProc pfnSendMessage)
+{
+    m_pfnSendMessage = pfnSendMessage;
+}
+
+/* Device side: a key is pressed, and the registered window gets its event. */
+EXPORT void DevicePressKey(int nKeyValue, int nKeyState)
+{
+    SendNotice(m_hKeyEventWnd, WM_KEYEVENT_NOTIFY, nKeyState, nKeyValue);
 }
