@@ -123,8 +123,12 @@ namespace NSysSvcApi
         /// </summary>
         public void Dispose()
         {
-            // Only the native service is released here; the message window is left alone. The
-            // callbacks stay assigned, so a notice that is still queued can still reach them.
+            // This instance's notifications are reset and its message window destroyed before the
+            // native service is released, so no notice reaches it afterwards.
+            SleepWakeupNotificationReset();
+            if (AppKeyEventNotifyCallback != null)
+                KeyEventNotificationReset();
+            notiMsgWnd.Dispose();
             ApiCall._DeallocSysSvc();
         }
 

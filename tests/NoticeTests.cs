@@ -72,11 +72,16 @@ namespace NSysSvcApi.Tests
         }
 
         [Fact]
-        public void NoKeyEventArrivesAfterDispose()
+        public void NoNoticeArrivesAfterDispose()
         {
+            SysSvcApi Other = new SysSvcApi();
+            m_Api.SleepWakeupNotificationSet(m_SleepNotices.Add);
             m_Api.KeyEventNotificationSet(OnKeyEvent);
             m_Api.Dispose();
+            Other.EnterSuspendState();
             DeviceHost.PressKey(0x41, 1);
+            Other.Dispose();
+            Assert.Empty(m_SleepNotices);
             Assert.Empty(m_KeyEvents);
         }
     }

@@ -159,8 +159,6 @@ EXPORT int AllocSysSvc(void)
 
 EXPORT int DeallocSysSvc(void)
 {
-    m_hSleepWakeupWnd = NULL;
-    m_hKeyEventWnd = NULL;
     return SYSSVC_RESULT_SUCCESS;
 }
 

@@ -51,6 +51,17 @@ namespace Microsoft.WindowsCE.Forms
         }
 
         /// <summary>
+        /// Destroys the window: no message reaches it afterwards.
+        /// </summary>
+        public void Dispose()
+        {
+            lock (m_Windows)
+            {
+                m_Windows.Remove(Hwnd);
+            }
+        }
+
+        /// <summary>
         /// Delivers the message to the window whose Hwnd is m.HWnd; does nothing when there is none.
         /// </summary>
         public static void SendMessage(ref Message m)
