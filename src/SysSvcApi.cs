@@ -70,8 +70,7 @@ namespace NSysSvcApi
             {
                 if (m.Msg == SysSvcApi.WM_COPYDATA)
                 {
-                    COPYDATA lParam = new COPYDATA();
-                    lParam = (COPYDATA)Marshal.PtrToStructure(m.LParam, typeof(COPYDATA));
+                    COPYDATA lParam = (COPYDATA)Marshal.PtrToStructure(m.LParam, typeof(COPYDATA));
                     switch (lParam.dwData)
                     {
                         // The codes one above WM_SLEEP_WAKEUP_NOTIFY and WM_BATT_DETECT_NOTIFY are
@@ -83,7 +82,7 @@ namespace NSysSvcApi
                                 // Only the first payload byte is read. A value of 1 reports
                                 // entering sleep and any other value reports waking.
                                 if (SysSvc.AppSleepWakeupCallBack != null)
-                                    SysSvc.AppSleepWakeupCallBack(Marshal.ReadByte(lParam.lpData) == 1 ? true : false);
+                                    SysSvc.AppSleepWakeupCallBack(Marshal.ReadByte(lParam.lpData) == 1);
                             } break;
                     }
                 }
@@ -312,24 +311,15 @@ namespace NSysSvcApi
         /// <returns></returns>
         public SYSSVC_RESULT GetSoftwareVersion(ref VERSION_INOFS VersionInfos)
         {
-            // Starting from failure means a result that is never assigned is not reported as
-            // success.
-            SYSSVC_RESULT Result = SYSSVC_RESULT.SYSSVC_RESULT_FAILURE;
             VERSION_INOFS_INTERNAL VersionInfosInternal = new VERSION_INOFS_INTERNAL();
-            Result = ApiCall._GetSoftwareVersion(ref VersionInfosInternal);
+            SYSSVC_RESULT Result = ApiCall._GetSoftwareVersion(ref VersionInfosInternal);
 
             if (Result == SYSSVC_RESULT.SYSSVC_RESULT_SUCCESS)
             {
-                // Each array is 48 bytes, for example ATBTVer.Length is 48 before the next two
-                // lines run.
-                VersionInfos.ATBTVer = new byte[48];
+                // BSPVer and SDKVer stay as zero-filled 48-byte arrays; ATBTVer and CEOSVer hold
+                // the internal 48-byte buffers.
                 VersionInfos.BSPVer = new byte[48];
-                VersionInfos.CEOSVer = new byte[48];
                 VersionInfos.SDKVer = new byte[48];
-
-                // These assignments replace the arrays allocated above, so ATBTVer and CEOSVer end
-                // up holding the internal buffers. BSPVer and SDKVer stay as zero-filled 48-byte
-                // arrays.
                 VersionInfos.ATBTVer = VersionInfosInternal.BOOTVer;
                 VersionInfos.CEOSVer = VersionInfosInternal.OSVer;
             }
