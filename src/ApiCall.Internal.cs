@@ -255,7 +255,7 @@ namespace NSysSvcApi
         /// 音频设置增益
         /// </summary>
         /// <param name="Codec"></param>
-        /// <param name="GainLevle"></param>
+        /// <param name="GainLevel"></param>
         /// <returns></returns>
         [DllImport(sDllName, EntryPoint = "SetAudioCodecGainLevel", SetLastError = true)]
         internal static extern SYSSVC_RESULT _SetAudioCodecGainLevel(AUDIOCODECVOLUME Codec, UInt16 GainLevel);
