@@ -7,7 +7,7 @@ using Xunit;
 namespace NSysSvcApi.Tests
 {
     /// <summary>
-    /// The settings jobs, each through a SysSvcApi over the stand-ins as an application calls it.
+    /// The settings calls, each through a SysSvcApi over the stand-ins as an application makes it.
     /// The native state is one per process, so every test class shares one collection.
     /// </summary>
     [Collection("Native service")]
